@@ -3,10 +3,8 @@ using InsERT.Moria.Asortymenty;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
 using InsERT.Mox.ObiektyBiznesowe;
-using Microsoft.Data.SqlClient;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.Wpf;
-using Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -425,6 +423,11 @@ namespace NexoImporterFakturXML
                         TwDostawcaPodstawowy = x.aso.DaneAsortymentuDostawcyPodstawowego.Podmiot.NazwaSkrocona,
                         OstatniaSprzedaz = x.ostatniaSprzedaz
                     }).ToList();
+                }
+
+                if (UstawieniaFiltrowania.NiesprzedaneOdDni != null) //Niesprzedane od (dni): nigdy niesprzedane zostają
+                {
+                    listaDgv = listaDgv.Where(x => (x.OstatniaSprzedazTxt ?? Int32.MaxValue) >= UstawieniaFiltrowania.NiesprzedaneOdDni).ToList();
                 }
             }
             catch (Exception ex)

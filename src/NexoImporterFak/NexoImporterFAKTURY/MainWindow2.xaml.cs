@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Microsoft.Win32;
-using Microsoft.Data.SqlClient;
 using System.Data;
 using static NexoImporterFakturXML.DictionaryExtensions;
 using System.IO;
