@@ -57,13 +57,20 @@ namespace NexoImporterFakturXML
             ZakonczSfere();
 
             DanePolaczenia DanePolaczeniaJawne;
-            string tmpStartPath = System.IO.Path.GetTempPath() + "sub_nexo_imp_xml.txt";
+            string tmpStartPath = System.IO.Path.GetTempFileName();
             if (!System.IO.File.Exists(tmpStartPath))
                 System.IO.File.Create(tmpStartPath).Dispose();
 
-            DanePolaczeniaJawne = DanePolaczenia.Jawne(serwer, baza, autentykacja, user, pass, false);
-            DanePolaczeniaJawne.ZapiszDoTestowegoPlikuStartowego(tmpStartPath);
-            DanePolaczeniaJawne = DanePolaczenia.WczytajZTestowegoPlikuStartowego(tmpStartPath);
+            try
+            {
+                DanePolaczeniaJawne = DanePolaczenia.Jawne(serwer, baza, autentykacja, user, pass, false);
+                DanePolaczeniaJawne.ZapiszDoTestowegoPlikuStartowego(tmpStartPath);
+                DanePolaczeniaJawne = DanePolaczenia.WczytajZTestowegoPlikuStartowego(tmpStartPath);
+            }
+            finally
+            {
+                System.IO.File.Delete(tmpStartPath);
+            }
 
             var MenadzerPolaczen = new MenedzerPolaczen
             {
@@ -130,6 +137,7 @@ namespace NexoImporterFakturXML
                     }
                 }
                 catch { }
+                sfera = null;
             }
         }
 
@@ -254,7 +262,7 @@ namespace NexoImporterFakturXML
             int miesiacDo = UstawieniaFiltrowania.DataDo.Month;
             var zapasyWgOkresow = new List<WartoscWgOkresuObj>();
 
-            while (rok != rokDo || miesiac != miesiacDo)
+            while (rok < rokDo || (rok == rokDo && miesiac < miesiacDo))
             {
                 zapasyWgOkresow.Add(new WartoscWgOkresuObj { Rok = rok, Miesiac = miesiac, Wartosc = 0 });
                 if (miesiac == 12)
@@ -282,11 +290,11 @@ namespace NexoImporterFakturXML
             try
             {
                 var towar = managerAsortymentow.Dane.Wszystkie().First(x => x.Id == asorId);
-                var przychody = towar.Przychody.Where(x => x.Data >= UstawieniaFiltrowania.DataOd && x.Data <= UstawieniaFiltrowania.DataDo);
+                var przychody = towar.Przychody.Where(x => x.Data <= UstawieniaFiltrowania.DataDo);
 
                 if(UstawieniaFiltrowania.IdMag > 0)
                 {
-                    przychody = towar.Przychody.Where(x => x.Magazyn.Id == UstawieniaFiltrowania.IdMag && x.Data >= UstawieniaFiltrowania.DataOd && x.Data <= UstawieniaFiltrowania.DataDo).ToList();
+                    przychody = towar.Przychody.Where(x => x.Magazyn.Id == UstawieniaFiltrowania.IdMag && x.Data <= UstawieniaFiltrowania.DataDo).ToList();
                 }
 
                 return (from przychod in przychody
@@ -297,7 +305,7 @@ namespace NexoImporterFakturXML
                         let kosztyDodatkowe = przyjecie.KosztyDodatkowe.Select(koszt => koszt.Wartosc * koszt.Kurs / przyjecie.Ilosc).DefaultIfEmpty().Sum()
                         let sumaRozchodow = przychod.Rozchody.Where(r => r.Wydanie != null).Select(r => r.Ilosc).DefaultIfEmpty().Sum()
                         let cenaMagazynowa = (kosztPrzyjecia.Ilosc != 0 ? kosztPrzyjecia.Wartosc * kosztPrzyjecia.Kurs / kosztPrzyjecia.Ilosc : 0) + kosztyDodatkowe
-                        let precyzjaJednostki = przychod.Asortyment.PodstawowaJednostkaMiaryAsortymentu?.Precyzja ?? przychod.Asortyment.PodstawowaJednostkaMiaryAsortymentu.JednostkaMiary.Precyzja ?? 3
+                        let precyzjaJednostki = przychod.Asortyment.PodstawowaJednostkaMiaryAsortymentu?.Precyzja ?? przychod.Asortyment.PodstawowaJednostkaMiaryAsortymentu?.JednostkaMiary.Precyzja ?? 3
                         where przychod.Ilosc - sumaRozchodow > 0
                         group new
                         {

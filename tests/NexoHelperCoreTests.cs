@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using InsERT.Moria.ModelDanych;
 using InsERT.Moria.Sfera;
 using NexoImporterFakturXML;
@@ -78,6 +80,11 @@ namespace Nexo_Dodatek_Towary_Niesprzedajace.Tests
             // operator bez hasła loguje się pustym hasłem
             NexoHelperCore.ZalogujOperatoraSfery("Magazynier", "");
             Assert.Equal("Nexo_Firma", NexoHelperCore.sfera.PodajPolaczenie().Database);
+
+            // hasło do bazy nie zostaje w żadnym pliku tymczasowym
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
+            NexoHelperCore.UruchomSfere("(local)\\TEST", "Nexo_Firma", false, "sa", "HasloBazy-7f3c");
+            Assert.DoesNotContain(Directory.GetFiles(Path.GetTempPath()), f => File.GetLastWriteTimeUtc(f) >= start && File.ReadAllText(f).Contains("HasloBazy-7f3c"));
         }
 
         [Fact]
@@ -95,6 +102,12 @@ namespace Nexo_Dodatek_Towary_Niesprzedajace.Tests
 
             UstawieniaFiltrowania.IdMag = magazyn.Id;
             Assert.Equal(new[] { "2025-11: 2", "2025-12: 0", "2026-1: 3", "2026-2: 0" }, Okresy(NexoHelperCore.SprzedazWgOkresow(wiersz)));
+
+            // data od po dacie do: jeden miesiąc, bez zawieszenia
+            UstawieniaFiltrowania.DataOd = new DateTime(2026, 3, 1);
+            var wyliczenie = Task.Run(() => Okresy(NexoHelperCore.SprzedazWgOkresow(wiersz)));
+            Assert.True(wyliczenie.Wait(5000));
+            Assert.Equal(new[] { "2026-3: 0" }, wyliczenie.Result);
         }
 
         [Fact]
@@ -109,9 +122,7 @@ namespace Nexo_Dodatek_Towary_Niesprzedajace.Tests
         [Fact]
         public void WartoscMagazynowa_PozostaleIlosciRazyKosztPoOstatniejKorekcie()
         {
-            UstawieniaFiltrowania.DataOd = new DateTime(2025, 9, 1);
-
-            // 8 szt. po 16 zł + 4 szt. po 9 zł
+            // przyjęcie z września, sprzed DataOd, wciąż leży na magazynie: 8 szt. po 16 zł + 4 szt. po 9 zł
             Assert.Equal(164m, NexoHelperCore.WartoscMagazynowa(towar.Id));
 
             UstawieniaFiltrowania.IdMag = magazyn.Id;

@@ -104,8 +104,8 @@ namespace NexoImporterFakturXML
                 {
                     try
                     {
-                        int mojaWersja = Int32.Parse(UstawieniaGlobalne.Wersja.Replace(".", ""));
-                        int wersja2 = Int32.Parse(UstawieniaGlobalne.InfoOWersji[0].Replace(".", ""));
+                        Version mojaWersja = new Version(UstawieniaGlobalne.Wersja);
+                        Version wersja2 = new Version(UstawieniaGlobalne.InfoOWersji[0]);
 
                         if (wersja2 == mojaWersja)
                         {
@@ -570,14 +570,14 @@ namespace NexoImporterFakturXML
                 decimal wydanoOd, wydanoDo, stanOd, stanDo, wspolczynnikOd, wspolczynnikDo;
                 int ostatniaSpOd, ostatniaSpDo;
 
-                wydanoOd = Decimal.TryParse(textBoxWydanoOd.Text, out wydanoOd) ? wydanoOd : 0.000000m;
-                wydanoDo = Decimal.TryParse(textBoxWydanoDo.Text, out wydanoDo) ? wydanoDo : 999999.000000m;
+                wydanoOd = Decimal.TryParse(textBoxWydanoOd.Text.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out wydanoOd) ? wydanoOd : 0.000000m;
+                wydanoDo = Decimal.TryParse(textBoxWydanoDo.Text.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out wydanoDo) ? wydanoDo : 999999.000000m;
 
-                stanOd = Decimal.TryParse(textBoxStanOd.Text, out stanOd) ? stanOd : 0.000000m;
-                stanDo = Decimal.TryParse(textBoxStanDo.Text, out stanDo) ? stanDo : 999999.000000m;
+                stanOd = Decimal.TryParse(textBoxStanOd.Text.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out stanOd) ? stanOd : 0.000000m;
+                stanDo = Decimal.TryParse(textBoxStanDo.Text.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out stanDo) ? stanDo : 999999.000000m;
 
-                wspolczynnikOd = Decimal.TryParse(textBoxWspolczynnikOd.Text, out wspolczynnikOd) ? wspolczynnikOd : 0.000000m;
-                wspolczynnikDo = Decimal.TryParse(textBoxWspolczynnikDo.Text, out wspolczynnikDo) ? wspolczynnikDo : 999999.000000m;
+                wspolczynnikOd = Decimal.TryParse(textBoxWspolczynnikOd.Text.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out wspolczynnikOd) ? wspolczynnikOd : 0.000000m;
+                wspolczynnikDo = Decimal.TryParse(textBoxWspolczynnikDo.Text.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out wspolczynnikDo) ? wspolczynnikDo : 999999.000000m;
 
                 ostatniaSpOd = Int32.TryParse(textBoxOstatniaSprzedazOd.Text, out ostatniaSpOd) ? ostatniaSpOd : 0;
                 ostatniaSpDo = Int32.TryParse(textBoxOstatniaSprzedazDo.Text, out ostatniaSpDo) ? ostatniaSpDo : 999999;
@@ -830,7 +830,7 @@ namespace NexoImporterFakturXML
                 String resultText = tb.Text.Remove(tb.SelectionStart, tb.SelectionLength).Insert(tb.CaretIndex, text);
 
                 Decimal dec;
-                if (!(Decimal.TryParse(text,
+                if (!(Decimal.TryParse(resultText,
                     System.Globalization.NumberStyles.Float,
                     CultureInfo.CurrentCulture, out dec)))
                 {
