@@ -105,13 +105,13 @@ namespace NexoImporterFakturXML
                     try
                     {
                         Version mojaWersja = new Version(UstawieniaGlobalne.Wersja);
-                        Version wersja2 = new Version(UstawieniaGlobalne.InfoOWersji[0]);
+                        Version najnowszaWersja = new Version(UstawieniaGlobalne.InfoOWersji[0]);
 
-                        if (wersja2 == mojaWersja)
+                        if (najnowszaWersja == mojaWersja)
                         {
                             labelWersja.Foreground = Brushes.DarkGreen;
                         }
-                        else if (mojaWersja < wersja2)
+                        else if (mojaWersja < najnowszaWersja)
                         {
                             labelWersja.Foreground = Brushes.DarkRed;
                             labelWersja.Text = labelWersja.Text + " (jest już " + UstawieniaGlobalne.InfoOWersji[0] + ")";
@@ -585,64 +585,64 @@ namespace NexoImporterFakturXML
                 _listaDgvView.Filter = o =>
                 {
                     if (!(o is GridRow)) { return false; }
-                    GridRow o2 = o as GridRow;
+                    GridRow wiersz = o as GridRow;
 
-                    bool test = true;
+                    bool pasujeTekst = true;
                     if (!string.IsNullOrEmpty(wyszukaj))
                     {
-                        test = (o2.TwSymbol?.ToLowerInvariant().Contains(wyszukaj) ?? false) ||
-                                (o2.TwNazwa?.ToLowerInvariant().Contains(wyszukaj) ?? false) ||
-                                (o2.TwGrupa?.ToLowerInvariant().Contains(wyszukaj) ?? false);
+                        pasujeTekst = (wiersz.TwSymbol?.ToLowerInvariant().Contains(wyszukaj) ?? false) ||
+                                (wiersz.TwNazwa?.ToLowerInvariant().Contains(wyszukaj) ?? false) ||
+                                (wiersz.TwGrupa?.ToLowerInvariant().Contains(wyszukaj) ?? false);
                     }
 
-                    bool test2 = true;
+                    bool pasujeDostawca = true;
                     if (!string.IsNullOrEmpty(dostawca))
                     {
-                        test2 = o2.TwDostawcaPodstawowy?.ToLowerInvariant().Contains(dostawca) ?? false;
+                        pasujeDostawca = wiersz.TwDostawcaPodstawowy?.ToLowerInvariant().Contains(dostawca) ?? false;
                     }
 
-                    bool test3 = true;
-                    if (o2.Sprzedano >= wydanoOd && o2.Sprzedano <= wydanoDo)
+                    bool pasujeWydano = true;
+                    if (wiersz.Sprzedano >= wydanoOd && wiersz.Sprzedano <= wydanoDo)
                     {
-                        test3 = true;
+                        pasujeWydano = true;
                     }
                     else
                     {
-                        test3 = false;
+                        pasujeWydano = false;
                     }
 
-                    bool test4 = true;
-                    if (o2.Stan >= stanOd && o2.Stan <= stanDo)
+                    bool pasujeStan = true;
+                    if (wiersz.Stan >= stanOd && wiersz.Stan <= stanDo)
                     {
-                        test4 = true;
+                        pasujeStan = true;
                     }
                     else
                     {
-                        test4 = false;
+                        pasujeStan = false;
                     }
 
-                    bool test5 = true;
-                    if (o2.Wspolczynnik >= wspolczynnikOd && o2.Wspolczynnik <= wspolczynnikDo)
+                    bool pasujeWspolczynnik = true;
+                    if (wiersz.Wspolczynnik >= wspolczynnikOd && wiersz.Wspolczynnik <= wspolczynnikDo)
                     {
-                        test5 = true;
+                        pasujeWspolczynnik = true;
                     }
                     else
                     {
-                        test5 = false;
+                        pasujeWspolczynnik = false;
                     }
 
-                    bool test6 = true;
-                    var testValue = o2.OstatniaSprzedazTxt ?? 999999;
-                    if (testValue >= ostatniaSpOd && testValue <= ostatniaSpDo)
+                    bool pasujeOstatniaSprzedaz = true;
+                    var dniOdSprzedazy = wiersz.OstatniaSprzedazTxt ?? 999999;
+                    if (dniOdSprzedazy >= ostatniaSpOd && dniOdSprzedazy <= ostatniaSpDo)
                     {
-                        test6 = true;
+                        pasujeOstatniaSprzedaz = true;
                     }
                     else
                     {
-                        test6 = false;
+                        pasujeOstatniaSprzedaz = false;
                     }
 
-                    return test && test2 && test3 && test4 && test5 && test6;
+                    return pasujeTekst && pasujeDostawca && pasujeWydano && pasujeStan && pasujeWspolczynnik && pasujeOstatniaSprzedaz;
                 };
 
                 _listaDgvView.Refresh();

@@ -260,11 +260,11 @@ namespace NexoImporterFakturXML
             int miesiac = UstawieniaFiltrowania.DataOd.Month;
             int rokDo = UstawieniaFiltrowania.DataDo.Year;
             int miesiacDo = UstawieniaFiltrowania.DataDo.Month;
-            var zapasyWgOkresow = new List<WartoscWgOkresuObj>();
+            var wszystkieOkresy = new List<WartoscWgOkresuObj>();
 
             while (rok < rokDo || (rok == rokDo && miesiac < miesiacDo))
             {
-                zapasyWgOkresow.Add(new WartoscWgOkresuObj { Rok = rok, Miesiac = miesiac, Wartosc = 0 });
+                wszystkieOkresy.Add(new WartoscWgOkresuObj { Rok = rok, Miesiac = miesiac, Wartosc = 0 });
                 if (miesiac == 12)
                 {
                     rok++;
@@ -273,16 +273,16 @@ namespace NexoImporterFakturXML
                 else
                     miesiac++;
             }
-            zapasyWgOkresow.Add(new WartoscWgOkresuObj { Rok = rok, Miesiac = miesiac, Wartosc = 0 });
+            wszystkieOkresy.Add(new WartoscWgOkresuObj { Rok = rok, Miesiac = miesiac, Wartosc = 0 });
 
-            foreach (var zapasWOkresie in zapasyWgOkresow)
+            foreach (var okres in wszystkieOkresy)
             {
-                WartoscWgOkresuObj wartZlisty = lista.FirstOrDefault(x => x.Rok == zapasWOkresie.Rok && x.Miesiac == zapasWOkresie.Miesiac);
+                WartoscWgOkresuObj wartZlisty = lista.FirstOrDefault(x => x.Rok == okres.Rok && x.Miesiac == okres.Miesiac);
                 if (wartZlisty != null)
-                    zapasWOkresie.Wartosc = wartZlisty.Wartosc;
+                    okres.Wartosc = wartZlisty.Wartosc;
             }
 
-            return zapasyWgOkresow;
+            return wszystkieOkresy;
         }
 
         public static decimal WartoscMagazynowa(int asorId)
