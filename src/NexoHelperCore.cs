@@ -101,7 +101,7 @@ namespace NexoImporterFakturXML
                 managerPanstw = sfera.PodajObiektTypu<IPanstwa>();
 
                 managerJM = sfera.PodajObiektTypu<IJednostkiMiar>();
-                managerRodzajuAsortymentu = sfera.PodajObiektTypu<IRodzajeAsortymentu>(); ;
+                managerRodzajuAsortymentu = sfera.PodajObiektTypu<IRodzajeAsortymentu>();
 
                 szablony = sfera.PodajObiektTypu<ISzablonyAsortymentu>();
 
@@ -143,7 +143,7 @@ namespace NexoImporterFakturXML
 
         public static bool czyNipPoprawny(string nip)
         {
-            nip = nip.Replace(" ", "").Replace("-","").ToString();
+            nip = nip.Replace(" ", "").Replace("-","");
             IMojaFirma mojaFirma = managerPodmiotow.ZnajdzMojaFirme();
 
             if(mojaFirma.Dane.NIP.Contains(nip) || mojaFirma.Dane.NIPSformatowany.Contains(nip) || mojaFirma.Dane.NIPUE.Contains(nip))

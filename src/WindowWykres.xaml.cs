@@ -84,7 +84,7 @@ namespace NexoImporterFakturXML
             this.daneTw = daneTw;
             labelKartotekaInfo.Content = "Asortyment: [" + daneTw.TwSymbol + "] " + daneTw.TwNazwa;
 
-            int selectedType = NexoImporterFakturXML.Properties.Settings.Default.UI_TypWykresu;
+            int selectedType = Properties.Settings.Default.UI_TypWykresu;
             if (selectedType == 0) radioButtonSlupkowy.IsChecked = true;
             else if (selectedType == 1) radioButtonSlupkowySkumulowany.IsChecked = true;
             else if (selectedType == 2) radioButtonLiniowy.IsChecked = true;
@@ -159,7 +159,7 @@ namespace NexoImporterFakturXML
                 chart.AxisY[0].MinValue = 0;
 
 
-                // 2. Inicjalizacja na typ wykresu
+                // Inicjalizacja na typ wykresu
                 if (typ == 0)
                 {
                     lokalneSerie.Add(new ColumnSeries { Title = "Sprzedaż", Values = new ChartValues<decimal>() });
@@ -181,7 +181,7 @@ namespace NexoImporterFakturXML
                     lokalneSerie.Add(new ColumnSeries { Title = "Zapasy", Values = new ChartValues<decimal>() });
                 }
 
-                // 3. Zasilanie danymi lokalnej kolekcji
+                // Zasilanie danymi lokalnej kolekcji
                 for (int i = 0; i < ListaSprzedazy.Count; i++)
                 {
                     lokalneSerie[0].Values.Add(ListaSprzedazy[i].Wartosc);
@@ -224,8 +224,8 @@ namespace NexoImporterFakturXML
                 int typ = PobierzTypWykresu();
                 try
                 {
-                    NexoImporterFakturXML.Properties.Settings.Default.UI_TypWykresu = typ;
-                    NexoImporterFakturXML.Properties.Settings.Default.Save();
+                    Properties.Settings.Default.UI_TypWykresu = typ;
+                    Properties.Settings.Default.Save();
                 }
                 catch (Exception)
                 {
@@ -258,7 +258,7 @@ namespace NexoImporterFakturXML
                 {
                     var worksheet = package.Workbook.Worksheets.Add("Dane szczegółowe");
 
-                    // 1. Tytuł i podsumowanie
+                    // Tytuł i podsumowanie
                     worksheet.Cells[1, 1].Value = "Asortyment:";
                     worksheet.Cells[1, 2].Value = "[" + daneTw.TwSymbol + "] " + daneTw.TwNazwa;
                     worksheet.Cells[1, 1, 1, 2].Style.Font.Bold = true;
@@ -276,7 +276,7 @@ namespace NexoImporterFakturXML
                     // Formatowanie liczb w podsumowaniu (2 miejsca po przecinku)
                     worksheet.Cells[4, 2, 9, 2].Style.Numberformat.Format = "0.00";
 
-                    // 2. Dane miesięczne (Sprzedaż oraz Zapasy naprzeciwko siebie)
+                    // Dane miesięczne (Sprzedaż oraz Zapasy naprzeciwko siebie)
                     worksheet.Cells[11, 1].Value = "Dane miesięczne";
                     worksheet.Cells[11, 1].Style.Font.Bold = true;
 
